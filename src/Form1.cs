@@ -622,14 +622,16 @@ namespace IPv6_Words {
             }
 
             private void lm_CheckedChanged(object sender, EventArgs e) {
+                if (!((LetterMapping)sender).Checked)
+                    return;
+
                 for (int i = 0; i < AllControls.Count; i++) {
                     if (AllControls[i] == sender) {
                         continue;
                     }
 
-                    // Unchecking the other boxes raises their CheckedChanged too. Each of those
-                    // calls then sets SelectedStem to its own text and raises LetterSelected
-                    // again.
+                    // Unchecking the other boxes raises their CheckedChanged too, but those calls
+                    // return at once, since only a box that became checked acts.
                     AllControls[i].Checked = false;
                 }
 

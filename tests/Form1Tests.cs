@@ -22,6 +22,19 @@ namespace IPv6_Words.Tests {
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        private LetterMapping[] Column(int k) {
+            return Find<GroupBox>("gbUserChosen").Controls.OfType<LetterMapping>().Skip(3 * k).Take(3).ToArray();
+        }
+
+        private void Pick(int column, string stem) {
+            Column(column).Single(m => m.Text == stem).Checked = true;
+        }
+
+        private void Go(string hex) {
+            Find<TextBox>("txtIPv6Hex").Text = hex;
+            Find<Button>("btnGo").PerformClick();
+        }
+
         private string ConvertToHex(string word) {
             Find<TextBox>("txtIPv6Word").Text = word;
             Find<Button>("btnGOtoIPv6").PerformClick();
@@ -43,6 +56,48 @@ namespace IPv6_Words.Tests {
             }
             Assert.IsTrue(options.Items.Cast<ListViewItem>().Any(row =>
                 row.SubItems[3].Text == "M" && row.SubItems[4].Text == "R" && row.SubItems[5].Text == "S"));
+        }
+
+        [Test]
+        public void PickingAStemChecksOnlyItAndRebuildsTheWord() {
+            Find<Button>("btnGo").PerformClick();
+            TextBox word = Find<TextBox>("txtIPv6Word");
+            Assert.AreEqual("XWJVRSBBRVVFFKIY", word.Text);
+
+            Pick(0, "C");
+            Assert.AreEqual(new[] { "C" }, Column(0).Where(m => m.Checked).Select(m => m.Text).ToArray());
+            Assert.AreEqual("CWJVRSBBRVVFFKIY", word.Text);
+
+            Pick(0, "ES");
+            Assert.AreEqual(new[] { "ES" }, Column(0).Where(m => m.Checked).Select(m => m.Text).ToArray());
+            Assert.AreEqual("ESWJVRSBBRVVFFKIY", word.Text);
+        }
+
+        [Test]
+        public void CheckingASuggestionRowPutsItsStemsIntoTheChoices() {
+            Find<Button>("btnGo").PerformClick();
+            ListViewItem row = Find<ListView>("lvOptions").Items.Cast<ListViewItem>().First(r =>
+                string.Concat(Enumerable.Range(0, 16).Select(c => r.SubItems[c].Text + ",")) == ",,,M,R,S,,,,,,,,,,,");
+
+            row.Checked = true;
+            Assert.AreEqual("XWJMRSBBRVVFFKIY", Find<TextBox>("txtIPv6Word").Text);
+            Assert.AreEqual(new[] { "M", "R", "S" },
+                Enumerable.Range(3, 3).Select(k => Column(k).Single(m => m.Checked).Text).ToArray());
+        }
+
+        [Test]
+        public void IncidentPairWarningShowsAndHides() {
+            Go("0B");
+            Label error = Find<Label>("lblIncidentError");
+            Assert.IsFalse(error.Visible);
+
+            Pick(0, "T");
+            Assert.AreEqual("TI", Find<TextBox>("txtIPv6Word").Text);
+            Assert.IsTrue(error.Visible);
+
+            Pick(1, "AN");
+            Assert.AreEqual("TAN", Find<TextBox>("txtIPv6Word").Text);
+            Assert.IsFalse(error.Visible);
         }
     }
 }

@@ -186,7 +186,7 @@ namespace IPv6_Words {
             CoreMappings.Add('G', 8);
             CoreMappings.Add('H', 9);
             CoreMappings.Add('I', 11);
-            CoreMappings.Add('J', 3);
+            CoreMappings.Add('J', 1);
             CoreMappings.Add('K', 5);
             CoreMappings.Add('L', 2);
             CoreMappings.Add('M', 6);

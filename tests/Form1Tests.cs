@@ -41,12 +41,8 @@ namespace IPv6_Words.Tests {
             return Find<TextBox>("txtIPv6Output").Text;
         }
 
-        [Test]
-        public void GoListsSuggestionsThatEncodeTheirColumns() {
-            string hex = Find<TextBox>("txtIPv6Hex").Text;
-            Assert.AreEqual("3416ED88E66775B9", hex);
-            Find<Button>("btnGo").PerformClick();
-
+        // Each suggestion row read across its columns converts back to the hex digits of those columns.
+        private void AssertSuggestionsEncode(string hex) {
             ListView options = Find<ListView>("lvOptions");
             Assert.That(options.Items.Count, Is.GreaterThan(0));
             foreach (ListViewItem row in options.Items) {
@@ -54,7 +50,24 @@ namespace IPv6_Words.Tests {
                 string word = string.Concat(columns.Select(c => row.SubItems[c].Text));
                 Assert.AreEqual(hex.Substring(columns[0], columns.Length), ConvertToHex(word), word);
             }
-            Assert.IsTrue(options.Items.Cast<ListViewItem>().Any(row =>
+        }
+
+        // Manual Choices holds three stems per digit, and each stem converts back to its digit.
+        private void AssertChoicesFor(string hex) {
+            Assert.AreEqual(3 * hex.Length, Find<GroupBox>("gbUserChosen").Controls.OfType<LetterMapping>().Count());
+            for (int k = 0; k < hex.Length; k++)
+                foreach (LetterMapping stem in Column(k))
+                    Assert.AreEqual(hex.Substring(k, 1), ConvertToHex(stem.Text), stem.Text);
+        }
+
+        [Test]
+        public void GoListsSuggestionsThatEncodeTheirColumns() {
+            string hex = Find<TextBox>("txtIPv6Hex").Text;
+            Assert.AreEqual("3416ED88E66775B9", hex);
+            Find<Button>("btnGo").PerformClick();
+
+            AssertSuggestionsEncode(hex);
+            Assert.IsTrue(Find<ListView>("lvOptions").Items.Cast<ListViewItem>().Any(row =>
                 row.SubItems[3].Text == "M" && row.SubItems[4].Text == "R" && row.SubItems[5].Text == "S"));
         }
 
@@ -98,6 +111,22 @@ namespace IPv6_Words.Tests {
             Pick(1, "AN");
             Assert.AreEqual("TAN", Find<TextBox>("txtIPv6Word").Text);
             Assert.IsFalse(error.Visible);
+        }
+
+        [Test]
+        public void ConvertToHexReadsPairsFirst() {
+            Find<Button>("btnGo").PerformClick();
+            Assert.AreEqual("3416ED88E66775B9", ConvertToHex(Find<TextBox>("txtIPv6Word").Text));
+            Assert.AreEqual("8B", ConvertToHex("REST"));
+            Assert.AreEqual("", ConvertToHex(""));
+        }
+
+        [Test]
+        public void EveryStemConvertsBackToItsDigit() {
+            Go("0123456789ABCDEF");
+            Assert.AreEqual("QJZXWKVFBYEIASRN", Find<TextBox>("txtIPv6Word").Text);
+            Assert.AreEqual("0123456789ABCDEF", ConvertToHex("QJZXWKVFBYEIASRN"));
+            AssertChoicesFor("0123456789ABCDEF");
         }
     }
 }

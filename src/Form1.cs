@@ -468,10 +468,11 @@ namespace IPv6_Words {
             StartLocation.Y = 19;
 
             LetterGroups.Clear();
+            foreach (LetterMapping LM in gbUserChosen.Controls.OfType<LetterMapping>().ToList())
+                LM.Dispose();
 
             // Builds one LetterGroup per hex digit, each 26 pixels to the right of the one before.
-            // The earlier groups' controls are never removed from gbUserChosen, so repeated runs
-            // stack new controls on top of them.
+            // The earlier groups' controls are disposed above, so only the new ones show.
             for (int i = 0; i < Hex.Length; i++) {
                 byte b = HexToByte[Hex[i]];
 

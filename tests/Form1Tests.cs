@@ -128,5 +128,24 @@ namespace IPv6_Words.Tests {
             Assert.AreEqual("0123456789ABCDEF", ConvertToHex("QJZXWKVFBYEIASRN"));
             AssertChoicesFor("0123456789ABCDEF");
         }
+
+        [Test]
+        public void SecondGoShowsOnlyTheNewDigitsStems() {
+            Find<Button>("btnGo").PerformClick();
+            Go("FF");
+            AssertChoicesFor("FF");
+
+            Pick(1, "RI");
+            Assert.AreEqual("NRI", Find<TextBox>("txtIPv6Word").Text);
+        }
+
+        [Test]
+        public void RandomTextAndGo() {
+            Find<Button>("btnRND").PerformClick();
+            string hex = Find<TextBox>("txtIPv6Hex").Text;
+            StringAssert.IsMatch("^[0-9A-F]{16}$", hex);
+            AssertSuggestionsEncode(hex);
+            AssertChoicesFor(hex);
+        }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -146,6 +148,44 @@ namespace IPv6_Words.Tests {
             StringAssert.IsMatch("^[0-9A-F]{16}$", hex);
             AssertSuggestionsEncode(hex);
             AssertChoicesFor(hex);
+        }
+
+        // Runs an action that ends in a modal MessageBox.Show; a timer reads the box's text and closes it.
+        private static string MessageShownBy(Action action) {
+            string text = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                timer.Stop();
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return text;
+        }
+
+        [Test]
+        public void MappingLinkShowsEveryCharacterAndPair() {
+            LinkLabel link = Find<LinkLabel>("llMapping");
+            string text = MessageShownBy(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+
+            StringAssert.StartsWith("Characters:\nA=12, B=8, C=3,", text);
+            StringAssert.Contains("J=1, ", text);
+            StringAssert.Contains("\n\nPairs:\nER=0, IN=1, TI=2,", text);
+            StringAssert.EndsWith("RA=14, RI=15", text);
+        }
+
+        [Test]
+        public void GoShowsTheErrorOnBadHexAndGoesOn() {
+            Assert.AreEqual("The given key 'g' was not present in the dictionary.", MessageShownBy(() => Go("12g4")));
+
+            Go("0B");
+            Assert.AreEqual("QI", Find<TextBox>("txtIPv6Word").Text);
         }
     }
 }

@@ -687,17 +687,22 @@ namespace IPv6_Words {
 
             bool[] Stops;
             // The word is decoded with the same pair-first rule used when building the trie. That
-            // is why a clash flagged by lg_LetterSelected gives different hex here.
-            byte[] Bytes = GetHexValue(Word, 2, out Stops);
+            // is why a clash flagged by lg_LetterSelected gives different hex here. A character
+            // that GetHexValue can't read is shown as a message box, as btnGO_Click does.
+            try {
+                byte[] Bytes = GetHexValue(Word, 2, out Stops);
 
-            StringBuilder SB = new StringBuilder();
+                StringBuilder SB = new StringBuilder();
 
-            for (int i = 0; i < Bytes.Length; i++) {
-                // Each decoded value is below 16, so it indexes HexLookup directly.
-                SB.Append(HexLookup[Bytes[i]]);
+                for (int i = 0; i < Bytes.Length; i++) {
+                    // Each decoded value is below 16, so it indexes HexLookup directly.
+                    SB.Append(HexLookup[Bytes[i]]);
+                }
+
+                txtIPv6Output.Text = SB.ToString();
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
-
-            txtIPv6Output.Text = SB.ToString();
         }
 
         private void txtIPWord_TextChanged(object sender, EventArgs e) {

@@ -119,6 +119,7 @@ namespace IPv6_Words.Tests {
         public void ConvertToHexReadsPairsFirst() {
             Find<Button>("btnGo").PerformClick();
             Assert.AreEqual("3416ED88E66775B9", ConvertToHex(Find<TextBox>("txtIPv6Word").Text));
+            Assert.AreEqual("The given key 'r' was not present in the dictionary.", MessageShownBy(() => ConvertToHex("rest")));
             Assert.AreEqual("8B", ConvertToHex("REST"));
             Assert.AreEqual("", ConvertToHex(""));
         }

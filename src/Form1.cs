@@ -456,6 +456,9 @@ namespace IPv6_Words {
                 WordsIn(txtIPv6Hex.Text);
                 UserSelect(txtIPv6Hex.Text);
             } catch (Exception ex) {
+                // Drop the rows WordsIn added before it threw: Manual Choices still hold the last
+                // good hex, and MergeWords needs a group for every column of a checked row.
+                lvOptions.Items.Clear();
                 MessageBox.Show(ex.Message);
             }
         }

@@ -187,6 +187,9 @@ namespace IPv6_Words.Tests {
 
             Go("0B");
             Assert.AreEqual("QI", Find<TextBox>("txtIPv6Word").Text);
+
+            Assert.AreEqual("The given key 'g' was not present in the dictionary.", MessageShownBy(() => Go("3416ED8g")));
+            Assert.AreEqual(0, Find<ListView>("lvOptions").Items.Count);
         }
     }
 }

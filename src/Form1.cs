@@ -288,6 +288,8 @@ namespace IPv6_Words {
 
             while (!Reader.EndOfStream)
                 Dictionary.Add(Reader.ReadLine());
+
+            Reader.Close();
         }
 
         /// <summary>

@@ -379,12 +379,12 @@ namespace IPv6_Words {
                     // character, including lower-case hex, throws, and btnGO_Click shows that as a
                     // message box.
                     byte B = HexToByte[Text[j]];
-                    object GoTo = CurrentNode.ChildNodes[B];
+                    HexTreeNode GoTo = CurrentNode.ChildNodes[B];
 
                     if (GoTo == null)
                         break;
 
-                    CurrentNode = (HexTreeNode)GoTo;
+                    CurrentNode = GoTo;
 
                     if (CurrentNode.DictionaryIndexes.Count > 0) {
                         foreach (int Index in CurrentNode.DictionaryIndexes) {
@@ -755,12 +755,12 @@ namespace IPv6_Words {
 
                 for (int j = i; j < Text.Length; j++) {
                     byte B = HexToByte[Text[j]];
-                    object GoTo = CurrentNode.ChildNodes[B];
+                    HexTreeNode GoTo = CurrentNode.ChildNodes[B];
 
                     if (GoTo == null)
                         break;
 
-                    CurrentNode = (HexTreeNode)GoTo;
+                    CurrentNode = GoTo;
                     TotalConsumed++;
 
                     if (TotalConsumed >= MinLength && CurrentNode.DictionaryIndexes.Count > 0) {
@@ -788,12 +788,12 @@ namespace IPv6_Words {
 
                 for (int j = i; j < Text.Length; j++) {
                     byte B = HexToByte[Text[j]];
-                    object GoTo = CurrentNode.ChildNodes[B];
+                    HexTreeNode GoTo = CurrentNode.ChildNodes[B];
 
                     if (GoTo == null)
                         break;
 
-                    CurrentNode = (HexTreeNode)GoTo;
+                    CurrentNode = GoTo;
                     // Bit j marks hex position j as covered. The positions come from a 16-digit
                     // string, so they fit in a long.
                     Bits |= (long)(Math.Pow(2, j));

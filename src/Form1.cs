@@ -609,7 +609,7 @@ namespace IPv6_Words {
             private void Setup(params string[] STEMS) {
                 for (int i = 0; i < STEMS.Length; i++) {
                     LetterMapping LM = new LetterMapping();
-                    LM.Text = STEMS[i].ToString();
+                    LM.Text = STEMS[i];
                     LM.Left = _StartLocation.X;
                     LM.Top = _StartLocation.Y;
                     // SelectedStem is set before CheckedChanged is hooked up, so the first stem's

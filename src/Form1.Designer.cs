@@ -66,7 +66,7 @@ namespace IPv6_Words {
             this.txtIPv6Hex.Size = new System.Drawing.Size(127, 20);
             this.txtIPv6Hex.TabIndex = 0;
             this.txtIPv6Hex.Text = "3416ED88E66775B9";
-            this.txtIPv6Hex.TextChanged += new System.EventHandler(this.txtIPWord_TextChanged);
+            this.txtIPv6Hex.TextChanged += new System.EventHandler(this.txtIPv6Hex_TextChanged);
             // 
             // btnGo
             // 

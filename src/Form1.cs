@@ -710,7 +710,7 @@ namespace IPv6_Words {
             }
         }
 
-        private void txtIPWord_TextChanged(object sender, EventArgs e) {
+        private void txtIPv6Hex_TextChanged(object sender, EventArgs e) {
 
         }
 
